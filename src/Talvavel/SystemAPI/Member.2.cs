@@ -59,8 +59,23 @@ namespace Talvavel.SystemAPI
         /// <returns></returns>
         public static int GetAPIVersion(ref String apiver)
         {
-            apiver = "";
-            return 1;
+            int lRet = 0;
+            //SytemAPI Error Code
+            errCode = API_return_value.API_SUCCESS;
+            DataType.DataStruct.APIVER lpApiver = new DataType.DataStruct.APIVER();
+            lRet = global::SystemAPI.Function.GetAPIVersion(ref lpApiver);
+            if (lRet == API_return_value.API_SUCCESS)
+            {
+                apiver = lpApiver.APINUM;
+                return 1;
+            }
+            else
+            {
+                //SytemAPI Error Code
+                errCode = lRet;
+
+                return 0;
+            }
         }
         /// <summary>
         /// Obtains HAL Layer Name. If there are more than one HAL Layer exits in 
