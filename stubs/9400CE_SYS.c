@@ -141,15 +141,28 @@ static void u16copy(uint16_t *dst, size_t size, const uint16_t *src, size_t srcm
 	dst[i] = 0;
 }
 
-/* A UTF-16 string as text for a log line; characters outside ASCII show as '?'. */
+/* A UTF-16 string as UTF-8 text, for file paths and log lines; a surrogate shows as '?'. */
 static const char *u16text(const uint16_t *s)
 {
-	static char buf[4][300];
+	static char buf[4][800];
 	static int which;
 	char *out = buf[which = (which + 1) % 4];
-	size_t i, n = u16len(s, sizeof buf[0] - 1);
-	for (i = 0; i < n; i++)
-		out[i] = s[i] < 0x80 ? (char)s[i] : '?';
+	size_t i, n = 0;
+	for (i = 0; s && s[i] && n + 3 < sizeof buf[0]; i++) {
+		uint16_t c = s[i];
+		if (c < 0x80)
+			out[n++] = (char)c;
+		else if (c < 0x800) {
+			out[n++] = (char)(0xC0 | c >> 6);
+			out[n++] = (char)(0x80 | (c & 0x3F));
+		} else if (c >= 0xD800 && c < 0xE000)
+			out[n++] = '?';
+		else {
+			out[n++] = (char)(0xE0 | c >> 12);
+			out[n++] = (char)(0x80 | (c >> 6 & 0x3F));
+			out[n++] = (char)(0x80 | (c & 0x3F));
+		}
+	}
 	out[n] = 0;
 	return out;
 }
@@ -742,7 +755,7 @@ static void put_le(uint8_t *p, uint32_t v, int bytes)
 /* Writes a blank (white) 24-bit BMP of ResX by ResY; saves it when a path and a file name are set. */
 int StartStillCapture(uint8_t *buffer, int playsound)
 {
-	char file[1100];
+	char file[1700];
 	uint32_t row, size;
 	size_t i;
 	FILE *f;
