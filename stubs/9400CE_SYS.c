@@ -44,6 +44,8 @@
 #define SIM_PIN			"2580"
 #define AP_BSSID		{ 0x00, 0x1A, 0x2B, 0x3C, 0x4D, 0x5E }
 #define PREFERRED_MAX		8
+/* Backlight: battery timeout, level, AC timeout, AC level, on-tap flags, use battery, use external. */
+#define BACKLIGHT_FACTORY	{ 3000, 60, 6000, 80, 1, 1, 1, 1 }
 
 /* Service numbers as Member's BT_*_SERVICE constants give them. */
 #define BT_SPP_SERVICE		3
@@ -88,8 +90,8 @@ _Static_assert(sizeof(KEYPADLOCK) == 16 && offsetof(KEYPADLOCK, AlphaKey) == 12,
 #define LOG(...) (fprintf(stderr, "9400CE_SYS: " __VA_ARGS__), fputc('\n', stderr))
 
 /* The device's state. */
-static const BKLCTL backlight_factory = { 3000, 60, 6000, 80, 1, 1, 1, 1 };
-static BKLCTL backlight = { 3000, 60, 6000, 80, 1, 1, 1, 1 };
+static const BKLCTL backlight_factory = BACKLIGHT_FACTORY;
+static BKLCTL backlight = BACKLIGHT_FACTORY;
 static uint8_t backlight_on = 1, tch_lock, display_type, taskbar_always_hide, taskbar_auto_hide;
 static uint8_t key_alpha_state, key_func_state, trigger_lock, vibrator, audio_mute;
 static KEYPADLOCK keypad_lock;
