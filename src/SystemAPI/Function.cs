@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Text;
 using DataType;
 
 
@@ -25,7 +26,7 @@ namespace SystemAPI
 		/// namesize is a byte, so no size above 255 can be passed.
 		/// </summary>
 		[DllImport("9400CE_SYS.dll",EntryPoint="GetSysDevName")]
-		public static extern int GetSysDevName([MarshalAs(UnmanagedType.LPWStr)]String pdevname, byte namesize);
+		public static extern int GetSysDevName([MarshalAs(UnmanagedType.LPWStr)]StringBuilder pdevname, byte namesize);
 
 		/// <summary>
 		/// CharSet.Auto resolves to Unicode on Windows CE, matching the struct's own CharSet.

@@ -125,17 +125,17 @@ namespace Talvavel.SystemAPI
             int lRet = 0;
             //SytemAPI Error Code
             errCode = API_return_value.API_SUCCESS;
-            // Buffer of 255 NUL characters handed to the native call together with its length; the
-            // byte type caps that length at 255.
+            // Buffer of 255 characters that the native call fills, handed to it together with its
+            // length; the byte type caps that length at 255.
             byte buflen = 255;
-            char[] arg = new char[buflen];
-            string data = new string(arg);
+            StringBuilder arg = new StringBuilder(buflen);
             lRet = global::SystemAPI.Function.GetSysDevName(
-                data, buflen);
+                arg, buflen);
             if (lRet == API_return_value.API_SUCCESS)
             {
-                // The text read back from data is cut at its first NUL, so trailing padding never
+                // The text read back from arg is cut at its first NUL, so trailing padding never
                 // reaches devname. devname changes only on success.
+                string data = arg.ToString();
                 getsubstring(ref data);
                 devname = data;
                 return 1;
