@@ -11,6 +11,7 @@
 #include <stddef.h>
 #include <stdio.h>
 #include <string.h>
+#include <unistd.h>
 #include <dirent.h>
 #include <sys/stat.h>
 
@@ -633,18 +634,22 @@ int GetNextFile(int serviceInfo, FTP_FILE_INFO *info)
 	return ERR_NO_MORE_FILE;
 }
 
+/* The file is saved in the current folder; fileName comes back as its full path. */
 int GetFile(int serviceInfo, FTP_FILE_INFO *info, void *progressBar)
 {
-	char from[2050];
+	char from[2050], to[2050], here[1024];
 	int ret = ftp_ready(serviceInfo);
 	(void)progressBar;
 	if (ret != ALLNOERROR)
 		return ret;
-	if (ftp_folder[0] == 0)
+	if (ftp_folder[0] == 0 || !getcwd(here, sizeof here))
 		return ERR_FILE;
 	snprintf(from, sizeof from, "%s/%s", ftp_folder, info->fileName);
-	ret = copy_file(from, base_name(info->fileName));
-	LOG("GetFile(\"%s\") -> %d", from, ret);
+	snprintf(to, sizeof to, "%s/%s", here, base_name(info->fileName));
+	ret = copy_file(from, to);
+	LOG("GetFile(\"%s\" -> \"%s\") -> %d", from, to, ret);
+	if (ret == ALLNOERROR)
+		bytes_copy(info->fileName, sizeof info->fileName, to);
 	return ret;
 }
 

@@ -121,7 +121,8 @@ namespace SystemAPI.Tests
 
                 Environment.CurrentDirectory = local;
                 info.fileName = "orders.csv";
-                Assert.Equal(1, Member.GetFile(service, info));
+                Assert.Equal(1, Member.GetFile(service, ref info));
+                Assert.Equal(Path.Combine(local, "orders.csv"), info.fileName);
                 Assert.Equal("1,2,3\n", File.ReadAllText(Path.Combine(local, "orders.csv")));
 
                 string upload = Path.Combine(local, "scan.txt");

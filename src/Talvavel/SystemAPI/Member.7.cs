@@ -407,7 +407,7 @@ namespace Talvavel.SystemAPI
         /// <param name="serviceInfo">Pointer to service informaion that returned by FindService.</param>
         /// <param name="fileInfo">INPUT, this is a structure that contains information about the file. On output, the fileName member contains the full path for where the file will be saved.</param>
         /// <returns></returns>
-        public static int GetFile(int serviceInfo, Ftp_File_Info fileInfo)
+        public static int GetFile(int serviceInfo, ref Ftp_File_Info fileInfo)
         {
             int lRet = 0;
             //SytemAPI Error Code
@@ -420,6 +420,7 @@ namespace Talvavel.SystemAPI
             lRet = global::SystemAPI.Function.GetFile(serviceInfo, ref data,IntPtr.Zero);
             if (lRet == API_return_value.API_SUCCESS)
             {
+                fileInfo.fileName = data.fileName;
                 return 1;
             }
             else
