@@ -240,10 +240,10 @@ namespace SystemAPI
 		public static extern int GetBTConnStatus(int serviceInfo,ref int status);
 
 		/// <summary>
-		/// As with PutFile, argetPath is raw bytes, untouched by CharSet.
+		/// As with PutFile, targetPath is raw bytes, untouched by CharSet.
 		/// </summary>
 		[DllImport("9400CE_SYS.dll",CharSet=CharSet.Auto,EntryPoint="StartBrowse")]
-		public static extern int StartBrowse(int serviceInfo, byte[] argetPath);
+		public static extern int StartBrowse(int serviceInfo, byte[] targetPath);
 
 		[DllImport("9400CE_SYS.dll",CharSet=CharSet.Auto,EntryPoint="GetServiceType")]
 		public static extern int GetServiceType(int serviceInfo, int[] servType);

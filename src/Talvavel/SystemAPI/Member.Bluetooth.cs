@@ -269,12 +269,12 @@ namespace Talvavel.SystemAPI
             int lRet = 0;
             //SytemAPI Error Code
             errCode = API_return_value.API_SUCCESS;
-            // The local shares the method's name; its value reaches status only on success.
-            int GetBTConnStatus = 0;
-            lRet = global::SystemAPI.Function.GetBTConnStatus(serviceInfo, ref GetBTConnStatus);
+            // Received into a local so status changes only on success.
+            int connStatus = 0;
+            lRet = global::SystemAPI.Function.GetBTConnStatus(serviceInfo, ref connStatus);
             if (lRet == API_return_value.API_SUCCESS)
             {
-                status = GetBTConnStatus;
+                status = connStatus;
                 return 1;
             }
             else
@@ -290,17 +290,17 @@ namespace Talvavel.SystemAPI
         /// Transfer files to or retrieve files from a remote device.
         /// </summary>
         /// <param name="serviceInfo">Pointer to service informaion that returned by FindService.</param>
-        /// <param name="argetPath">Devices that offer a file transfer service require a path supplied in this parameter.</param>
+        /// <param name="targetPath">Devices that offer a file transfer service require a path supplied in this parameter.</param>
         /// <returns></returns>
-        public static int StartBrowse(int serviceInfo, String argetPath)
+        public static int StartBrowse(int serviceInfo, String targetPath)
         {
             int lRet = 0;
             //SytemAPI Error Code
             errCode = API_return_value.API_SUCCESS;
             // The path is sent as ASCII bytes, with characters outside ASCII becoming '?'.
-            // argetPath must not be null, since Encoding.GetBytes throws ArgumentNullException for
+            // targetPath must not be null, since Encoding.GetBytes throws ArgumentNullException for
             // it before any native call.
-            lRet = global::SystemAPI.Function.StartBrowse(serviceInfo, System.Text.Encoding.ASCII.GetBytes(argetPath));
+            lRet = global::SystemAPI.Function.StartBrowse(serviceInfo, System.Text.Encoding.ASCII.GetBytes(targetPath));
             if (lRet == API_return_value.API_SUCCESS)
                 return 1;
             else

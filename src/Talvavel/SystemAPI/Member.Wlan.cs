@@ -112,22 +112,22 @@ namespace Talvavel.SystemAPI
             //SytemAPI Error Code
             errCode = API_return_value.API_SUCCESS;
 
-            DataType.DataStruct.WLANCTL lpWlanTl = new DataType.DataStruct.WLANCTL();
+            DataType.DataStruct.WLANCTL lpWlanCtl = new DataType.DataStruct.WLANCTL();
             // The SSID goes into a fixed 32-byte field. Unused bytes stay zero, so a short SSID is
             // NUL-padded, and an SSID longer than 32 characters is cut at 32.
-            lpWlanTl.SSID = new byte[32];
+            lpWlanCtl.SSID = new byte[32];
             // Each char is cast to byte, which keeps only its low 8 bits, so only characters up to
             // U+00FF come through unchanged. SSID must not be null, because its Length is read.
             for (int i = 0; i < wlanCtl1.SSID.Length && i<32; i++)
-                lpWlanTl.SSID[i] = (byte)wlanCtl1.SSID[i];
+                lpWlanCtl.SSID[i] = (byte)wlanCtl1.SSID[i];
            
-            lpWlanTl.authentication = wlanCtl1.authentication;
-            lpWlanTl.encryption = wlanCtl1.encryption;
-            lpWlanTl.adhoc = wlanCtl1.adhoc;
-            lpWlanTl.eap = wlanCtl1.eap;
+            lpWlanCtl.authentication = wlanCtl1.authentication;
+            lpWlanCtl.encryption = wlanCtl1.encryption;
+            lpWlanCtl.adhoc = wlanCtl1.adhoc;
+            lpWlanCtl.eap = wlanCtl1.eap;
             // key is passed as a string, unlike SSID, and no length limit is applied to it here.
-            lpWlanTl.key = wlanCtl1.key;
-            lRet = global::SystemAPI.Function.AddWlanSsidToPreferredList(ref lpWlanTl);
+            lpWlanCtl.key = wlanCtl1.key;
+            lRet = global::SystemAPI.Function.AddWlanSsidToPreferredList(ref lpWlanCtl);
             if (lRet == API_return_value.API_SUCCESS)
                 return 1;
             else
