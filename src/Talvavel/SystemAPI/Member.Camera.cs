@@ -192,10 +192,8 @@ namespace Talvavel.SystemAPI
             // The path and file name are preset as 260-character NUL strings, with PathSize and
             // FileSize set to 260, so each string goes with its size. 260 is the Windows MAX_PATH
             // length.
-            char[] mych = new char[260];
-            char[] path = new char[260];
-            data.lpFileName = new string(mych);
-            data.lpPathName = new string(path);
+            data.lpFileName = new string(new char[260]);
+            data.lpPathName = new string(new char[260]);
             data.FileSize = 260;
             data.PathSize = 260;
             lRet = global::SystemAPI.Function.GetStillCaptureState(ref data);

@@ -185,7 +185,6 @@ namespace Talvavel.SystemAPI
             lRet = global::SystemAPI.Function.GetWlanConnectedStatus(ref lpWlanConnSt);
             if (lRet == API_return_value.API_SUCCESS)
             {
-                WlanConnSt.BSSID = new byte[6];
                 // SSID is a 32-byte ASCII field cut at its first NUL. SSIDLength is copied as
                 // reported rather than taken from the trimmed string, so the two need not agree.
                 WlanConnSt.SSID = Encoding.ASCII.GetString(lpWlanConnSt.SSID, 0, 32);
