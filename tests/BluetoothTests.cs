@@ -69,7 +69,7 @@ namespace SystemAPI.Tests
         {
             int devInfo = FindDevice("Laptop-OFFICE");
             Assert.Equal(1, Member.StartPairing(devInfo, "1234"));
-            Assert.Equal(0, Member.GetErrorCode());
+            Assert.Equal(API_return_value.API_SUCCESS, Member.GetErrorCode());
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using DataType;
 using Talvavel.SystemAPI;
 using Xunit;
 
@@ -63,7 +64,7 @@ namespace SystemAPI.Tests
                 pic.ImageFormat = 1;
                 Member.SetStillCaptureState(ref pic);
                 Assert.Equal(0, Member.StartStillCapture(buffer, 0));
-                Assert.Equal(4, Member.GetErrorCode());
+                Assert.Equal(DataStruct.ERROR_PARAMETER, Member.GetErrorCode());
             }
             finally
             {

@@ -1,4 +1,5 @@
 using System;
+using DataType;
 using Talvavel.SystemAPI;
 using Xunit;
 
@@ -13,10 +14,10 @@ namespace SystemAPI.Tests
         public void RefusedCallKeepsItsCodeUntilNextSuccess()
         {
             Assert.Equal(0, Member.SetAudioVolume(300));
-            Assert.Equal(4, Member.GetErrorCode());
+            Assert.Equal(DataStruct.ERROR_PARAMETER, Member.GetErrorCode());
             UInt32 volume = 0;
             Assert.Equal(1, Member.GetAudioVolume(ref volume));
-            Assert.Equal(0, Member.GetErrorCode());
+            Assert.Equal(API_return_value.API_SUCCESS, Member.GetErrorCode());
         }
 
         [Fact]
@@ -83,7 +84,7 @@ namespace SystemAPI.Tests
             Member.KeyPadBind bind = new Member.KeyPadBind();
             bind.szClass = "KeypadLoader";
             Assert.Equal(1, Member.SetInitLoaderBind(bind));
-            Assert.Equal(0, Member.GetErrorCode());
+            Assert.Equal(API_return_value.API_SUCCESS, Member.GetErrorCode());
         }
 
         [Fact]
@@ -91,35 +92,35 @@ namespace SystemAPI.Tests
         {
             Member.SetAudioVolume(100);
             Assert.Equal(0, Member.SetAudioVolume(256));
-            Assert.Equal(4, Member.GetErrorCode());
+            Assert.Equal(DataStruct.ERROR_PARAMETER, Member.GetErrorCode());
             UInt32 volume = 0;
             Member.GetAudioVolume(ref volume);
             Assert.Equal(100u, volume);
 
             Assert.Equal(0, Member.SetKeyPadSensitivity(5001));
-            Assert.Equal(4, Member.GetErrorCode());
+            Assert.Equal(DataStruct.ERROR_PARAMETER, Member.GetErrorCode());
             Assert.Equal(0, Member.SetDisplayType(3));
-            Assert.Equal(4, Member.GetErrorCode());
+            Assert.Equal(DataStruct.ERROR_PARAMETER, Member.GetErrorCode());
             Assert.Equal(0, Member.SetBacklightLV(0, 101));
-            Assert.Equal(4, Member.GetErrorCode());
+            Assert.Equal(DataStruct.ERROR_PARAMETER, Member.GetErrorCode());
             Member.BklCtl bkl = new Member.BklCtl();
             Member.GetBacklightCTL(ref bkl);
             bkl.lightlevel = 4;
             Assert.Equal(0, Member.SetBacklightCTL(bkl));
-            Assert.Equal(4, Member.GetErrorCode());
+            Assert.Equal(DataStruct.ERROR_PARAMETER, Member.GetErrorCode());
             Assert.Equal(0, Member.SetButtonAssignment(5, 0x70, "app.exe"));
-            Assert.Equal(4, Member.GetErrorCode());
+            Assert.Equal(DataStruct.ERROR_PARAMETER, Member.GetErrorCode());
 
             Assert.Equal(0, Member.SetSysDevName(""));
-            Assert.Equal(4, Member.GetErrorCode());
+            Assert.Equal(DataStruct.ERROR_PARAMETER, Member.GetErrorCode());
             Member.WlanCtl wlan = new Member.WlanCtl();
             wlan.SSID = "";
             Assert.Equal(0, Member.AddWlanSsidToPreferredList(wlan));
-            Assert.Equal(4, Member.GetErrorCode());
+            Assert.Equal(DataStruct.ERROR_PARAMETER, Member.GetErrorCode());
             Member.KeyPadBind bind = new Member.KeyPadBind();
             bind.szClass = "";
             Assert.Equal(0, Member.SetInitLoaderBind(bind));
-            Assert.Equal(4, Member.GetErrorCode());
+            Assert.Equal(DataStruct.ERROR_PARAMETER, Member.GetErrorCode());
         }
     }
 }

@@ -1,3 +1,4 @@
+using DataType;
 using Talvavel.SystemAPI;
 using Xunit;
 
@@ -38,7 +39,7 @@ namespace SystemAPI.Tests
             for (int i = 2; i < 8; i++)
                 Assert.Equal(1, Member.AddWlanSsidToPreferredList(Ssid("Net" + i)));
             Assert.Equal(0, Member.AddWlanSsidToPreferredList(Ssid("Net8")));
-            Assert.Equal(2, Member.GetErrorCode());
+            Assert.Equal(DataStruct.ERROR_NOSPACE, Member.GetErrorCode());
 
             Assert.Equal(1, Member.ResetWlanPreferredList());
             Assert.Equal(0, Member.GetWlanConnectedStatus(ref status));

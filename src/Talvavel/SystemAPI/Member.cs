@@ -64,7 +64,7 @@ namespace Talvavel.SystemAPI
         /// GetErrorCode therefore reflects just the latest call. It is one static value shared by
         /// all callers of the class.
         /// </summary>
-        private static int errCode = 0;
+        private static int errCode = API_return_value.API_SUCCESS;
         #region Method
         /// <summary>
         /// Get last error code from any function.
